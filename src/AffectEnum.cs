@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum AffectEnum
+{
+	adAffectCurrent = 1,
+	adAffectAll = 3
+}

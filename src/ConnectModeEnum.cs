@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum ConnectModeEnum
+{
+	adModeUnknown = 0
+}

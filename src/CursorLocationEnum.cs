@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum CursorLocationEnum
+{
+	adUseServer = 2
+}

@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum CursorTypeEnum
+{
+	adOpenUnspecified = -1,
+	adOpenForwardOnly = 0
+}

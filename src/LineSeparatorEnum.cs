@@ -1,0 +1,8 @@
+namespace ADODB;
+
+public enum LineSeparatorEnum
+{
+	adCRLF = -1,
+	adLF = 10,
+	adCR = 13
+}

@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum MarshalOptionsEnum
+{
+	adMarshalAll = 0
+}

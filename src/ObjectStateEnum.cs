@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum ObjectStateEnum
+{
+	adStateClosed = 0,
+	adStateOpen = 1
+}

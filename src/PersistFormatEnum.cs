@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum PersistFormatEnum
+{
+	adPersistADTG = 0,
+	adPersistXML = 1
+}

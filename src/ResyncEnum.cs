@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum ResyncEnum
+{
+	adResyncAllValues = 2
+}

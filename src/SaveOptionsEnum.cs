@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum SaveOptionsEnum
+{
+	adSaveCreateNotExist = 1,
+	adSaveCreateOverWrite = 2
+}

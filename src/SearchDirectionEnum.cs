@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum SearchDirectionEnum
+{
+	adSearchBackward = -1,
+	adSearchForward = 1
+}

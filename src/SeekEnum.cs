@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum SeekEnum
+{
+	adSeekFirstEQ = 1
+}

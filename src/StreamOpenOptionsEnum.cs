@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum StreamOpenOptionsEnum
+{
+	adOpenStreamUnspecified = -1
+}

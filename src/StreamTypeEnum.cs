@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum StreamTypeEnum
+{
+	adTypeBinary = 1,
+	adTypeText = 2
+}

@@ -1,0 +1,7 @@
+namespace ADODB;
+
+public enum StreamWriteEnum
+{
+	adWriteChar = 0,
+	adWriteLine = 1
+}

@@ -1,0 +1,6 @@
+namespace ADODB;
+
+public enum StringFormatEnum
+{
+	adClipString = 2
+}
