@@ -175,6 +175,7 @@ public class RecordsetObject : _Recordset_Deprecated
 	{
 	}
 
+	/// <summary>Returns a recordset over the source's next result, and the number of its rows; null when none is left.</summary>
 	public _Recordset_Deprecated NextRecordset(out object RecordsAffected)
 	{
 		RecordsAffected = 0;
@@ -254,16 +255,14 @@ public class RecordsetObject : _Recordset_Deprecated
 		Move(-1, null);
 	}
 
-	public void MoveFirst()
-	{
-		Post();
-		position = 0;
-	}
+	public void MoveFirst() => Go(0);
 
-	public void MoveLast()
+	public void MoveLast() => Go(View.Count - 1);
+
+	void Go(int to)
 	{
 		Post();
-		position = View.Count - 1;
+		position = to;
 	}
 
 	PositionEnum_Param Place(int number) => BOF ? PositionEnum_Param.adPosBOF : EOF ? PositionEnum_Param.adPosEOF : (PositionEnum_Param)number;
@@ -271,21 +270,13 @@ public class RecordsetObject : _Recordset_Deprecated
 	public PositionEnum_Param AbsolutePosition
 	{
 		get => Place(position + 1);
-		set
-		{
-			Post();
-			position = (int)value - 1;
-		}
+		set => Go((int)value - 1);
 	}
 
 	public PositionEnum_Param AbsolutePage
 	{
 		get => Place(position / PageSize + 1);
-		set
-		{
-			Post();
-			position = ((int)value - 1) * PageSize;
-		}
+		set => Go(((int)value - 1) * PageSize);
 	}
 
 	public int PageCount => (View.Count + PageSize - 1) / PageSize;
@@ -301,11 +292,7 @@ public class RecordsetObject : _Recordset_Deprecated
 				marks.Add(row);
 			return marks.IndexOf(row);
 		}
-		set
-		{
-			Post();
-			position = Locate(value);
-		}
+		set => Go(Locate(value));
 	}
 
 	DataRow Marked(object bookmark) => bookmark is int i && i >= 0 && i < marks.Count ? marks[i] : null;
@@ -486,15 +473,13 @@ public class RecordsetObject : _Recordset_Deprecated
 		}
 	}
 
-	public string Sort
+	public string Sort { get => sort; set => Order(sort = value); }
+
+	void Order(string columns)
 	{
-		get => sort;
-		set
-		{
-			Post();
-			View.Sort = sort = value;
-			position = 0;
-		}
+		Post();
+		View.Sort = columns;
+		position = 0;
 	}
 
 	public void Find(string Criteria, int SkipRecords, SearchDirectionEnum SearchDirection, object Start)
@@ -509,16 +494,7 @@ public class RecordsetObject : _Recordset_Deprecated
 	}
 
 	/// <summary>The stand-in takes an index name as the column, or comma-separated columns, that the index covers, and orders the records by it.</summary>
-	public string Index
-	{
-		get => index;
-		set
-		{
-			Post();
-			View.Sort = index = value;
-			position = 0;
-		}
-	}
+	public string Index { get => index; set => Order(index = value); }
 
 	public void Seek(object KeyValues, SeekEnum SeekOption)
 	{
