@@ -459,7 +459,7 @@ public class RecordsetObject : _Recordset_Deprecated
 		position = Math.Min(position, view.Count);
 	}
 
-	// Filter, sort, find and seek: handed to DataView, whose expressions take ADO's criteria as they are.
+	// Filter, sort, find and seek: handed to DataView, whose expressions take the recordset's criteria as they are.
 
 	public object Filter
 	{
