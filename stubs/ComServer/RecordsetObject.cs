@@ -461,24 +461,15 @@ public class RecordsetObject : _Recordset_Deprecated
 
 	// Filter, sort, find and seek: handed to DataView, whose expressions take the recordset's criteria as they are.
 
-	public object Filter
-	{
-		get => filter;
-		set
-		{
-			Post();
-			filter = value;
-			View.RowFilter = value as string ?? "";
-			position = 0;
-		}
-	}
+	public object Filter { get => filter; set => Reshape(records => records.RowFilter = (filter = value) as string ?? ""); }
 
-	public string Sort { get => sort; set => Order(sort = value); }
+	public string Sort { get => sort; set => Reshape(records => records.Sort = sort = value); }
 
-	void Order(string columns)
+	/// <summary>Posts a pending edit, changes which records the view shows or their order, and moves to the first.</summary>
+	void Reshape(Action<DataView> change)
 	{
 		Post();
-		View.Sort = columns;
+		change(View);
 		position = 0;
 	}
 
@@ -494,7 +485,7 @@ public class RecordsetObject : _Recordset_Deprecated
 	}
 
 	/// <summary>The stand-in takes an index name as the column, or comma-separated columns, that the index covers, and orders the records by it.</summary>
-	public string Index { get => index; set => Order(index = value); }
+	public string Index { get => index; set => Reshape(records => records.Sort = index = value); }
 
 	public void Seek(object KeyValues, SeekEnum SeekOption)
 	{
