@@ -9,7 +9,7 @@ namespace ADODB
     /// from _ADO. Reordering, inserting or removing members here makes calls land on the wrong
     /// native method.
     /// </summary>
-    [ComImport, Guid("0000050E-0000-0010-8000-00AA006D2EA4"), TypeLibType(0x10d0)]
+    [ComImport, Guid("0000050E-0000-0010-8000-00AA006D2EA4"), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     public interface Recordset15_Deprecated : _ADO
     {
         [DispId(500)]
@@ -108,7 +108,7 @@ namespace ADODB
         /// Its DispId lies outside the range of its neighbours, so late-bound callers must use this
         /// exact id. It still has to keep this position for its slot.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030022), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030022), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void _xResync([In] AffectEnum AffectRecords = AffectEnum.adAffectAll);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x401)]
         void Update([MarshalAs(UnmanagedType.Struct), Optional, In] object Fields, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Values);
@@ -144,7 +144,7 @@ namespace ADODB
         /// This is kept in place for the same slot reason as _xResync. It returns the deprecated
         /// record-set interface, not this one.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030030), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030030), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         _Recordset_Deprecated _xClone();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40b)]
@@ -168,7 +168,7 @@ namespace ADODB
         /// and the index travels as a VARIANT.
         /// </summary>
         [DispId(-8), IndexerName("Collect")]
-        object this[[MarshalAs(UnmanagedType.Struct), In] object Index] { [MethodImpl(MethodImplOptions.InternalCall), DispId(-8), TypeLibFunc(0x40)] [return: MarshalAs(UnmanagedType.Struct)] get; [param: MarshalAs(UnmanagedType.Struct), In] [MethodImpl(MethodImplOptions.InternalCall), DispId(-8), TypeLibFunc(0x40)] set; }
+        object this[[MarshalAs(UnmanagedType.Struct), In] object Index] { [MethodImpl(MethodImplOptions.InternalCall), DispId(-8), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.Struct)] get; [param: MarshalAs(UnmanagedType.Struct), In] [MethodImpl(MethodImplOptions.InternalCall), DispId(-8), TypeLibFunc(TypeLibFuncFlags.FHidden)] set; }
 
         [DispId(0x41d)]
         MarshalOptionsEnum MarshalOptions { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41d)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41d)] set; }

@@ -94,10 +94,10 @@ namespace ADODB
         [DispId(0x3ff), MethodImpl(MethodImplOptions.InternalCall)]
         void Requery([In] int Options = -1);
         /// <summary>
-        /// TypeLibFunc 0x40 hides this member from type browsers. The visible Resync with the extra
+        /// TypeLibFuncFlags.FHidden hides this member from type browsers. The visible Resync with the extra
         /// ResyncValues argument shares the same purpose, and both must keep their slots.
         /// </summary>
-        [DispId(0x60030022), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)]
+        [DispId(0x60030022), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void _xResync([In] AffectEnum AffectRecords = AffectEnum.adAffectAll);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x401)]
         void Update([In, Optional, MarshalAs(UnmanagedType.Struct)] object Fields, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Values);
@@ -121,7 +121,7 @@ namespace ADODB
         /// Hidden entry keeping its vtable slot. Clone below takes the lock type and should be used
         /// instead.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030030), TypeLibFunc((short) 0x40)] [return: MarshalAs(UnmanagedType.Interface)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x60030030), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.Interface)]
         _Recordset_Deprecated _xClone();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x40b)]
         void UpdateBatch([In] AffectEnum AffectRecords = AffectEnum.adAffectAll);
@@ -143,7 +143,7 @@ namespace ADODB
         /// Index may be a column ordinal or a name, passed as a VARIANT.
         /// </summary>
         [IndexerName("Collect"), DispId(-8)]
-        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(-8), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)] [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] [DispId(-8), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 0x40)] set; }
+        object this[[In, MarshalAs(UnmanagedType.Struct)] object Index] { [DispId(-8), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)] [return: MarshalAs(UnmanagedType.Struct)] get; [param: In, MarshalAs(UnmanagedType.Struct)] [DispId(-8), MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(TypeLibFuncFlags.FHidden)] set; }
         [DispId(0x41d)]
         MarshalOptionsEnum MarshalOptions { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41d)] get; [param: In] [MethodImpl(MethodImplOptions.InternalCall), DispId(0x41d)] set; }
         /// <summary>
@@ -164,7 +164,7 @@ namespace ADODB
         /// Hidden member with a fixed slot. Its defaults are an empty file name and the ADTG
         /// persist format.
         /// </summary>
-        [DispId(0x60040003), TypeLibFunc((short) 0x40), MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0x60040003), TypeLibFunc(TypeLibFuncFlags.FHidden), MethodImpl(MethodImplOptions.InternalCall)]
         void _xSave([In, MarshalAs(UnmanagedType.BStr), DefaultParameterValue(""), Optional] string FileName, [In, Optional, DefaultParameterValue(PersistFormatEnum.adPersistADTG)] PersistFormatEnum PersistFormat);
         [DispId(0x425)]
         object ActiveCommand { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x425)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
